@@ -4,10 +4,24 @@ namespace Valritec.OfficeAddins.Outlook
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "15.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class ThisAddIn : global::Microsoft.Office.Tools.Outlook.OutlookAddInBase
+    {
+
+        public ThisAddIn(global::Microsoft.Office.Tools.Outlook.Factory factory)
+        {
+            Globals.Factory = factory;
+            Globals.ThisAddIn = this;
+        }
+    }
+
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "15.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal sealed partial class Globals
     {
 
         private static global::Microsoft.Office.Tools.Outlook.Factory _factory;
+
+        private static ThisAddIn _ThisAddIn;
 
         private Globals()
         {
