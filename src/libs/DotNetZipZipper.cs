@@ -68,7 +68,7 @@ namespace Valritec.OfficeAddins.Outlook.libs
                     if (!tempFileNames.Add(attachment.FileName))
                     {
                         int fileNameNumber = 2;
-                        do { fileName = AppendNumberToFileName(attachment.FileName, fileNameNumber); }
+                        do { fileName = AppendNumberToFileName(attachment.FileName, fileNameNumber++); }
                         while (!tempFileNames.Add(fileName));
                     }
                     attachment.SaveAsFile(Path.Combine(tempFolderPath, fileName));
