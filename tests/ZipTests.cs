@@ -67,6 +67,8 @@ namespace ZipAttachments.Tests
         [Theory]
         [InlineData("zipNoPassword_Click")]
         [InlineData("zipContextMenu_Click")]
+        [InlineData("zipWithPassword_Click")]
+        [InlineData("zipWithPasswordContextMenu_Click")]
         public void OtherContextChangesNothing(string callback)
         {
             var mailItem = AddIn.Message("a.txt", "b.txt");

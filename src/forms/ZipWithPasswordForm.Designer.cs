@@ -117,6 +117,7 @@ namespace Valritec.OfficeAddins.Outlook.forms
             resources.ApplyResources(this.lowerCase, "lowerCase");
             this.lowerCase.Name = "lowerCase";
             this.lowerCase.UseVisualStyleBackColor = true;
+            this.lowerCase.CheckedChanged += new System.EventHandler(this.upperCase_CheckedChanged);
             // 
             // upperCase
             // 

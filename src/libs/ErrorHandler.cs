@@ -9,6 +9,7 @@ namespace Valritec.OfficeAddins.Outlook.libs
         /// </summary>
         public static void LogError(Exception ex)
         {
+            System.Diagnostics.Trace.TraceError(ex.ToString());
         }
     }
 }
