@@ -175,6 +175,30 @@ namespace ZipAttachments.Tests
 
             Assert.Contains("JsonSerializationException", log.ToString());
         }
+
+        [Fact]
+        public void OptionsAreSavedWhenTheSavedFileHoldsNull()
+        {
+            string configFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "MailAttachmentZipperConfig-Valritec", "config.json");
+            System.IO.File.WriteAllText(configFile, "null");
+            // A new domain starts Storage anew, as the next Outlook session does.
+            var domain = AppDomain.CreateDomain("NextSession", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(SaveAndReadOptions);
+                Assert.Equal(7, domain.GetData("Length"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void SaveAndReadOptions()
+        {
+            Storage.Put("PasswordGenerator.Options", new PasswordGenerator.Options { Length = 7 });
+            AppDomain.CurrentDomain.SetData("Length", Storage.Get<PasswordGenerator.Options>("PasswordGenerator.Options").Length);
+        }
     }
 
     public class PasswordGeneratorTests

@@ -28,8 +28,8 @@ namespace Valritec.OfficeAddins.Outlook.libs
             var rawText = File.ReadAllText(GetStorageFilePath());
             try
             {
-                // If the text is not valid JSON, the cache stays empty.
-                inMemoryCache = JsonConvert.DeserializeObject<Dictionary<string, string>>(rawText);
+                // If the text is not valid JSON, is empty or is null, the cache stays empty.
+                inMemoryCache = JsonConvert.DeserializeObject<Dictionary<string, string>>(rawText) ?? inMemoryCache;
             }
             catch (Exception ex)
             {
