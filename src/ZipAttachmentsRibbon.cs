@@ -81,11 +81,13 @@ namespace Valritec.OfficeAddins.Outlook
             if (mailItem.Attachments != null && mailItem.Attachments.Count > 0)
             {
                 string defaultZipFileName = _zipper.GetDefaultZipFileName(mailItem.Attachments);
-                var form = new ZipWithPasswordForm(defaultZipFileName);
-                // Cancel leaves the attachments unchanged.
-                if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                using (var form = new ZipWithPasswordForm(defaultZipFileName))
                 {
-                    _zipper.ZipAttachments(mailItem.Attachments, form.GetZipFileName(), form.GetPassword());
+                    // Cancel leaves the attachments unchanged.
+                    if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    {
+                        _zipper.ZipAttachments(mailItem.Attachments, form.GetZipFileName(), form.GetPassword());
+                    }
                 }
             }
         }
