@@ -9,7 +9,7 @@ namespace Valritec.OfficeAddins.Outlook.libs
         /// <summary>
         /// Built from _lowerCase, so both sets hold the same 26 letters.
         /// </summary>
-        private static string _upperCase = _lowerCase.ToUpper();
+        private static string _upperCase = _lowerCase.ToUpperInvariant();
         private static string _numbers = "1234567890";
         private static string _symbols = @"!@#$%^&*()-_=+`~[{]}\|;:'"",<.>/?";
 
