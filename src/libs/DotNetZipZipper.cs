@@ -58,13 +58,13 @@ namespace Valritec.OfficeAddins.Outlook.libs
                 // never mix.
                 string tempFolderPath = Path.Combine(GetTempPath(), Guid.NewGuid().ToString());
                 Directory.CreateDirectory(tempFolderPath);
-                var tempFileNames = new HashSet<string>();
+                var tempFileNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
                 foreach (Attachment attachment in attachments)
                 {
                     var fileName = attachment.FileName;
-                    // A name already used in this archive is saved as e.g. "report (2).pdf"
-                    // instead of overwriting the earlier file.
+                    // A name already used in this archive, in any case, is saved as e.g.
+                    // "report (2).pdf" instead of overwriting the earlier file.
                     if (!tempFileNames.Add(attachment.FileName))
                     {
                         int fileNameNumber = 2;
