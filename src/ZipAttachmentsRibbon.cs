@@ -71,11 +71,11 @@ namespace Valritec.OfficeAddins.Outlook
             Microsoft.Office.Interop.Outlook.MailItem mailItem = GetMailItem(control);
             if (mailItem != null)
             {
-                ZipMailItemAttachmensWithPassword(mailItem);
+                ZipMailItemAttachmentsWithPassword(mailItem);
             }
         }
 
-        private void ZipMailItemAttachmensWithPassword(Microsoft.Office.Interop.Outlook.MailItem mailItem)
+        private void ZipMailItemAttachmentsWithPassword(Microsoft.Office.Interop.Outlook.MailItem mailItem)
         {
             // The dialog is skipped when the message has no attachments.
             if (mailItem.Attachments != null && mailItem.Attachments.Count > 0)
@@ -99,7 +99,7 @@ namespace Valritec.OfficeAddins.Outlook
             {
                 if (context.Parent is Microsoft.Office.Interop.Outlook.MailItem mailItem)
                 {
-                    ZipMailItemAttachmensWithPassword(mailItem);
+                    ZipMailItemAttachmentsWithPassword(mailItem);
                 }
             }
         }
