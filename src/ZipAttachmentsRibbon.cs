@@ -51,8 +51,7 @@ namespace Valritec.OfficeAddins.Outlook
             // and the caller does nothing.
             if (control.Context is Microsoft.Office.Interop.Outlook.Inspector inspector)
             {
-                object mailItemObject = inspector.CurrentItem;
-                if (mailItemObject is Microsoft.Office.Interop.Outlook.MailItem item) { return item; }
+                if (inspector.CurrentItem is Microsoft.Office.Interop.Outlook.MailItem item) { return item; }
             }
             return null;
         }
